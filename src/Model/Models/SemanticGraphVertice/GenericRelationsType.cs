@@ -1,0 +1,8 @@
+namespace OntologyTool.Model
+{
+    public enum GenericRelationsType : ushort
+    {
+        ConceptRule = 0,
+        RightVertexRule = 1
+    }
+}

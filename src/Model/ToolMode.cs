@@ -1,0 +1,8 @@
+namespace Tools.Models
+{
+    public enum ToolMode
+    {
+        AllTools = 0,
+        ToolDisplayLeftList = 1,
+    }
+}
