@@ -69,8 +69,8 @@ namespace OntologyTool.Model.Tests
             Assert.Equal(new ulong[] { 200 }, vertex.ValueB.Keys);
             Assert.Equal(new ulong[] { 300 }, vertex.ValueC.Keys);
             Assert.Equal(new ulong[] { 400 }, vertex.ValueD.Keys);
-            Assert.Equal((double) ValueABCDType.Measure, vertex.ValueB[200].ValueA);
-            Assert.Equal((double) ValueABCDType.Value, vertex.ValueD[400].ValueA);
+            Assert.Equal(new double[] { 1, 4, 2, 6 },
+                new[] { vertex.ValueA[100].ValueA, vertex.ValueB[200].ValueA, vertex.ValueC[300].ValueA, vertex.ValueD[400].ValueA });
             Assert.Equal(100ul, vertex.DefaultValueA);
             Assert.Equal(0ul, vertex.DefaultValueB);
         }
