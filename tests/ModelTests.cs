@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -73,6 +74,13 @@ namespace OntologyTool.Model.Tests
                 new[] { vertex.ValueA[100].ValueA, vertex.ValueB[200].ValueA, vertex.ValueC[300].ValueA, vertex.ValueD[400].ValueA });
             Assert.Equal(100ul, vertex.DefaultValueA);
             Assert.Equal(0ul, vertex.DefaultValueB);
+
+            // With the B edge missing, an entry whose parent id is zero is not taken for a B value.
+            var partial = new SemanticGraphVertex(new FieldsBel());
+            partial.ValueABCD[SAConstants.ValueAEdge] = Seroid(SAConstants.ValueAEdge, null, (decimal) ValueABCDType.Rank);
+            partial.ValueABCD[500] = Seroid(500, 0);
+            partial.ConstructValueParams();
+            Assert.Empty(partial.ValueB);
         }
 
         [Fact]
@@ -92,10 +100,25 @@ namespace OntologyTool.Model.Tests
 
             var measure = vertex.SetValuesToConcept(new SemanticGraphEdge { OnthologyId = 200 }, ref a, ref b, ref c, ref d);
             Assert.Equal(2, measure.ValueA);
-            Assert.Equal(30000200, measure.ValueB);
+            Assert.Equal(30000001, measure.ValueB);
 
             var value = vertex.SetValuesToConcept(new SemanticGraphEdge { OnthologyId = 400, Val = "42" }, ref a, ref b, ref c, ref d);
             Assert.Equal(42, value.ValueD);
+
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var fraction = vertex.SetValuesToConcept(new SemanticGraphEdge { OnthologyId = 400, Val = "2.5" }, ref a, ref b, ref c, ref d);
+                Assert.Equal(2.5, fraction.ValueD);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+
+            var word = vertex.SetValuesToConcept(new SemanticGraphEdge { OnthologyId = 400, Val = "four" }, ref a, ref b, ref c, ref d);
+            Assert.Null(word.ValueD);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using SMLite.Models;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UMKBCoreAPI.Models.DataBase;
 
@@ -69,7 +70,7 @@ namespace OntologyTool.Model.Models.Entities
             foreach (ulong ulongId in ValueABCD.Keys)
             {
                 // Getting the parent point to access its properties
-                if (ValueABCD[ulongId].ParentId.HasValue)
+                if (ValueABCD[ulongId].ParentId.GetValueOrDefault() != 0)
                 {
                     if (ValueABCD[ulongId].ParentId.GetValueOrDefault() == valueAEdgeId)
                     {
@@ -175,13 +176,13 @@ namespace OntologyTool.Model.Models.Entities
                     result = valueEntity.ValueB;
                     break;
                 case (ushort) ValueABCDType.Measure:
-                    result = LibId.GetULongId(valueEntity.LibB, (uint) valueEntity.UlongId);
+                    result = LibId.GetULongId(valueEntity.LibB, valueEntity.IdB);
                     break;
                 case (ushort) ValueABCDType.Concept:
-                    result = LibId.GetULongId(valueEntity.LibB, (uint) valueEntity.UlongId);
+                    result = LibId.GetULongId(valueEntity.LibB, valueEntity.IdB);
                     break;
                 case (ushort) ValueABCDType.Value:
-                    result = Convert.ToDouble(edge.Val);
+                    result = double.TryParse(edge.Val, NumberStyles.Float, CultureInfo.InvariantCulture, out double value) ? value : null;
                     break;
                 default:
                     result = valueEntity.ValueB;
