@@ -59,13 +59,13 @@ namespace OntologyTool.Model.Models.Entities
         public void ConstructValueParams()
         {
             ulong valueAEdgeId = ValueABCD.ContainsKey(SAConstants.ValueAEdge) 
-                ? ValueABCD[SAConstants.ValueAEdge].UlongId : (ulong)0;
+                ? ValueABCD[SAConstants.ValueAEdge].UlongId : 0;
             ulong valueBEdgeId = ValueABCD.ContainsKey(SAConstants.ValueBEdge) 
-                ? ValueABCD[SAConstants.ValueBEdge].UlongId : (ulong)0;
+                ? ValueABCD[SAConstants.ValueBEdge].UlongId : 0;
             ulong valueCEdgeId = ValueABCD.ContainsKey(SAConstants.ValueCEdge) 
-                ? ValueABCD[SAConstants.ValueCEdge].UlongId : (ulong)0;
+                ? ValueABCD[SAConstants.ValueCEdge].UlongId : 0;
             ulong valueDEdgeId = ValueABCD.ContainsKey(SAConstants.ValueDEdge) 
-                ? ValueABCD[SAConstants.ValueDEdge].UlongId : (ulong)0;
+                ? ValueABCD[SAConstants.ValueDEdge].UlongId : 0;
 
             foreach (ulong ulongId in ValueABCD.Keys)
             {
@@ -119,47 +119,46 @@ namespace OntologyTool.Model.Models.Entities
             ref Dictionary<ulong, SemanticGraphVertexSeroid> valueCDictionary,
             ref Dictionary<ulong, SemanticGraphVertexSeroid> valueDDictionary)
         {
-            SemanticGraphEdge newEdge = edge;
-            if (valueADictionary.ContainsKey(newEdge.OnthologyId))
+            if (valueADictionary.ContainsKey(edge.OnthologyId))
             {
-                edge.ValueA = GetValueByType(ref newEdge, valueADictionary[newEdge.OnthologyId]);
+                edge.ValueA = GetValueByType(edge, valueADictionary[edge.OnthologyId]);
             }
             else if (DefaultValueA != 0)
             {
-                newEdge.ValueA = ValueA[DefaultValueA].ValueB;
+                edge.ValueA = ValueA[DefaultValueA].ValueB;
             }
 
-            if (valueBDictionary.ContainsKey(newEdge.OnthologyId))
+            if (valueBDictionary.ContainsKey(edge.OnthologyId))
             {
-                edge.ValueB = GetValueByType(ref newEdge, valueBDictionary[newEdge.OnthologyId]);
+                edge.ValueB = GetValueByType(edge, valueBDictionary[edge.OnthologyId]);
             }
             else if (DefaultValueB != 0)
             {
-                newEdge.ValueB = ValueB[DefaultValueB].ValueB;
+                edge.ValueB = ValueB[DefaultValueB].ValueB;
             }
             
-            if (valueCDictionary.ContainsKey(newEdge.OnthologyId))
+            if (valueCDictionary.ContainsKey(edge.OnthologyId))
             {
-                edge.ValueC = GetValueByType(ref newEdge, valueCDictionary[newEdge.OnthologyId]);
+                edge.ValueC = GetValueByType(edge, valueCDictionary[edge.OnthologyId]);
             }
             else if (DefaultValueC != 0)
             {
-                newEdge.ValueC = ValueC[DefaultValueC].ValueB;
+                edge.ValueC = ValueC[DefaultValueC].ValueB;
             }
             
-            if (valueDDictionary.ContainsKey(newEdge.OnthologyId))
+            if (valueDDictionary.ContainsKey(edge.OnthologyId))
             {
-                edge.ValueD = GetValueByType(ref newEdge, valueDDictionary[newEdge.OnthologyId]);
+                edge.ValueD = GetValueByType(edge, valueDDictionary[edge.OnthologyId]);
             }
             else if (DefaultValueD != 0)
             {
-                newEdge.ValueD = ValueD[DefaultValueD].ValueB;
+                edge.ValueD = ValueD[DefaultValueD].ValueB;
             }
 
-            return newEdge;
+            return edge;
         }
 
-        private double? GetValueByType(ref SemanticGraphEdge edge, SemanticGraphVertexSeroid valueEntity)
+        private double? GetValueByType(SemanticGraphEdge edge, SemanticGraphVertexSeroid valueEntity)
         {
             double? result = null;
             switch (valueEntity.ValueA)
